@@ -339,6 +339,62 @@ namespace CMS_Tool
             mao.Write(cc);
             mao.Close();
         }
+
+        private void rank_start_Click(object sender, EventArgs e)
+        {
+            save_keylist_1();
+            klist.Clear();
+            dlist.Clear();
+            foreach (string item in this.richTextBox1.Lines)
+            {
+                string[] kd = item.Split('|');
+                if (kd.Length < 2 || kd[1].Trim() == "") continue;
+                klist.Add(kd[0].Trim());
+                dlist.Add(kd[1].Trim());
+            }
+            baidurank_arr = new string[klist.Count];
+            baidurank_m_arr = new string[klist.Count];
+            googlerank_arr = new string[klist.Count];
+            sogourank_arr = new string[klist.Count];
+            sogourank_m_arr = new string[klist.Count];
+            so360rank_arr = new string[klist.Count];
+            so360rank_m_arr = new string[klist.Count];
+            bingrank_arr = new string[klist.Count];
+            prolist.Clear();
+            _stopth = false;
+
+            if (chk_baidu.Checked) start_threads("百度", createThread_baidu);
+            if (chk_baidu_m.Checked) start_threads("百度移动端", createThread_baidu_m);
+            if (chk_google.Checked) start_threads("谷歌", createThread_google);
+            if (chk_sogou.Checked) start_threads("Sogou", createThread_sogou);
+            if (chk_soso.Checked) start_threads("搜搜", createThread_sogou);
+            if (chk_sogou_m.Checked) start_threads("搜狗移动端", createThread_sogou_m);
+            if (chk_360.Checked) start_threads("360", createThread_360);
+            if (chk_youdao.Checked) start_threads("有道", createThread_360);
+            if (chk_360_m.Checked) start_threads("360移动端", createThread_360_m);
+            if (chk_bing.Checked) start_threads("必应", createThread_bing);
+
+            rank_start.Enabled = false;
+            timer2.Enabled = true;
+        }
+
+        //每个线程分到的关键词编号：idp#i|j|...|#sosuo
+        private void start_threads(string sosuo, Action<string> worker)
+        {
+            int threads = Convert.ToInt32(duoxc.Value);
+            for (int idp = 0; idp < threads; idp++)
+            {
+                string ids = "";
+                for (int i = idp; i < klist.Count; i += threads) ids += i + "|";
+                if (ids == "") break;
+                string obj = idp + "#" + ids + "#" + sosuo;
+                prolist.Add(new List<string> { sosuo, idp.ToString(), "0" });
+                ThreadStart threadStart = delegate() { worker(obj); };
+                Thread thd = new Thread(threadStart);
+                thd.IsBackground = true;
+                thd.Start();
+            }
+        }
         public void createThread_baidu(string obj)
         {
            
