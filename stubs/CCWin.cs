@@ -1,5 +1,6 @@
 // Stand-in for CCWin (CSkin), the skin control library that the designers use and that NuGet does not serve.
 // Each control is the plain WinForms control with the skin properties that the designers set; they draw nothing.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -13,9 +14,21 @@ namespace CCWin.SkinControl
 {
     using CCWin.SkinClass;
 
+    // The pages' worker threads enable buttons and set labels' text (CheckForIllegalCrossThreadCalls is off).
+    // Mono repaints a control on the thread that changes it, and two threads at once free its buffer twice:
+    // the repaint goes to the control's own thread.
+    static class UiThread
+    {
+        public static void Run(Control c, MethodInvoker repaint)
+        {
+            if (c.InvokeRequired) c.BeginInvoke(repaint); else repaint();
+        }
+    }
+
     public class SkinButton : Button
     {
         public SkinButton() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+        protected override void OnEnabledChanged(EventArgs e) { UiThread.Run(this, delegate { base.OnEnabledChanged(e); }); }
         public ControlState ControlState { get; set; }
         public Image DownBack { get; set; }
         public Image MouseBack { get; set; }
@@ -49,6 +62,7 @@ namespace CCWin.SkinControl
     public class SkinLabel : Label
     {
         public SkinLabel() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+        protected override void OnTextChanged(EventArgs e) { UiThread.Run(this, delegate { base.OnTextChanged(e); }); }
         public Color BorderColor { get; set; }
     }
 
