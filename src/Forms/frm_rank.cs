@@ -163,7 +163,7 @@ namespace CMS_Tool
             try
             {
                 string tt = v.ToString();
-                tmpv.AppendLine(tt);
+                lock (tmpv) tmpv.AppendLine(tt);
             }
             catch (Exception) { }
         }
@@ -1147,8 +1147,11 @@ namespace CMS_Tool
         {
             try
             {
-                richTextBox2.AppendText(tmpv.ToString());
-                tmpv.Length = 0;
+                lock (tmpv)
+                {
+                    richTextBox2.AppendText(tmpv.ToString());
+                    tmpv.Length = 0;
+                }
             }
             catch (Exception)
             {
