@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CMS_Tool;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>The program's pages as Program.MainWindow joins them, their private members, and the corpus of the stand-ins.</summary>
+    static class Helpers
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static Form MainWindow()
+        {
+            return (Form)typeof(frm_rank).Assembly.GetType("CMS_Tool.Program").GetMethod("MainWindow").Invoke(null, null);
+        }
+
+        /// <summary>The page of type T in a new main window, signed in to site ("" = signed out).</summary>
+        public static T Page<T>(string site = "www.mysite.test") where T : Form
+        {
+            comClass.Login = site != "";
+            comClass.Domain = site;
+            Form main = MainWindow();
+            main.Show();
+            T page = Pages(main).OfType<T>().Single();
+            Field<System.Windows.Forms.Timer>(page, "timer3")?.Stop();
+            return page;
+        }
+
+        public static IEnumerable<Form> Pages(Form main)
+        {
+            return ((TabControl)main.Controls[0]).TabPages.Cast<TabPage>().Select(t => (Form)t.Controls[0]);
+        }
+
+        public static T Field<T>(object o, string name)
+        {
+            FieldInfo f = o.GetType().GetField(name, Any);
+            return f == null ? default(T) : (T)f.GetValue(o);
+        }
+
+        public static void Set(object o, string name, object value)
+        {
+            o.GetType().GetField(name, Any).SetValue(o, value);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            try { return o.GetType().GetMethod(name, Any, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        public static void Click(object o, string handler)
+        {
+            Call(o, handler, o, EventArgs.Empty);
+        }
+
+        /// <summary>Pumps the message loop until the condition holds.</summary>
+        public static bool WaitFor(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+
+        /// <summary>When a form whose type is named typeName opens (a modal dialog), act on it on the test's thread.</summary>
+        public static List<string> WhenShown(string typeName, Action<Form> act)
+        {
+            List<string> seen = new List<string>();
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name != typeName || !f.Visible) continue;
+                    t.Stop();
+                    seen.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    act(f);
+                    t.Start();
+                }
+            };
+            t.Start();
+            return seen;
+        }
+
+        public static List<string> CloseMessageBoxes()
+        {
+            return WhenShown("MessageBoxForm", f => f.Close());
+        }
+
+        /// <summary>The stand-ins' corpus: "@ url | title | keywords" then paragraphs.</summary>
+        public static List<string[]> Corpus()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "corpus.txt"))) dir = Path.GetDirectoryName(dir);
+            List<string[]> pages = new List<string[]>();
+            foreach (string line in File.ReadAllLines(Path.Combine(dir, "stubs", "corpus.txt")))
+            {
+                if (line.StartsWith("@ ")) pages.Add(line.Substring(2).Split('|').Select(s => s.Trim()).ToArray());
+                else if (line != "" && !line.StartsWith("#")) pages[pages.Count - 1] = pages[pages.Count - 1].Concat(new[] { line }).ToArray();
+            }
+            return pages;
+        }
+    }
+}

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+using CMS_Tool;
+using Xunit;
+using static Tests.Helpers;
+
+namespace Tests
+{
+    public class RankTests
+    {
+        static readonly string[] Engines = { "百度", "百度m", "谷歌", "搜狗", "搜狗m", "搜搜", "360", "360m", "有道", "必应" };
+        static readonly string[] Checks = { "chk_baidu", "chk_baidu_m", "chk_google", "chk_sogou", "chk_sogou_m", "chk_soso", "chk_360", "chk_360_m", "chk_youdao", "chk_bing" };
+
+        /// <summary>Where the stand-ins rank the domain for the keyword: pages that contain it, most occurrences first.</summary>
+        static int CorpusRank(string keyword, string domain)
+        {
+            List<string[]> found = Corpus()
+                .Select((p, i) => new { p, i, n = p.Skip(1).Where((s, j) => j != 1).Sum(s => (s.Length - s.Replace(keyword, "").Length) / keyword.Length) })
+                .Where(x => x.n > 0).OrderByDescending(x => x.n).ThenBy(x => x.i).Select(x => x.p).ToList();
+            return found.FindIndex(p => p[0].Contains(domain)) + 1;
+        }
+
+        static List<string[]> Rows(frm_rank page)
+        {
+            return Field<DataGridView>(page, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
+        }
+
+        static string[] Lines(frm_rank page)
+        {
+            return Field<RichTextBox>(page, "richTextBox1").Lines.Where(l => l.Trim() != "").ToArray();
+        }
+
+        static double Progress(frm_rank page)
+        {
+            return Field<List<List<string>>>(page, "prolist").Average(p => Convert.ToDouble(p[2]));
+        }
+
+        [Fact]
+        public void RankCheckGivesTheDomainsRankOnEveryCheckedEngine()
+        {
+            frm_rank page = Page<frm_rank>();
+            Field<RichTextBox>(page, "richTextBox1").Text = "网站优化|mysite.test\r\n长尾关键词|mysite.test\r\n网站优化|mysite.test\r\n没有域名的一行";
+            foreach (string chk in Checks) Field<CheckBox>(page, chk).Checked = true;
+            Field<NumericUpDown>(page, "duoxc").Value = 2;
+
+            Click(page, "rank_start_Click");
+            Assert.False(Field<Button>(page, "rank_start").Enabled);
+            Assert.True(WaitFor(() => !Field<Timer>(page, "timer2").Enabled, 90));
+
+            Assert.Equal(new[] { "网站优化|mysite.test", "长尾关键词|mysite.test", "没有域名的一行" }, Lines(page));
+            Assert.Equal(100, Field<ProgressBar>(page, "progressBar1").Value / 10);
+            List<string[]> rows = Rows(page);
+            Assert.Equal(20, rows.Count);
+            foreach (string keyword in new[] { "网站优化", "长尾关键词" })
+            {
+                string rank = CorpusRank(keyword, "mysite.test").ToString();
+                Assert.Equal(new[] { "百度", "百度移动端", "谷歌", "搜狗", "搜狗移动端", "搜搜", "360", "360移动端", "有道", "必应" },
+                    rows.Where(r => r[1] == keyword && r[2] == rank).Select(r => r[3]).ToArray());
+            }
+            Assert.NotEqual(CorpusRank("网站优化", "mysite.test"), CorpusRank("长尾关键词", "mysite.test"));
+            Assert.True(WaitFor(() => Field<Button>(page, "rank_start").Enabled, 10));
+            Call(page, "timer1_Tick", page, EventArgs.Empty);
+            Assert.Contains("百度批量查询完毕", Field<RichTextBox>(page, "richTextBox2").Text);
+        }
+
+        [Fact]
+        public void StopEndsTheThreadsBeforeTheListIsDone()
+        {
+            frm_rank page = Page<frm_rank>();
+            Field<RichTextBox>(page, "richTextBox1").Text = string.Join("\r\n", Enumerable.Range(1, 8).Select(i => "网站优化|site" + i + ".test"));
+            Field<CheckBox>(page, "chk_baidu").Checked = false;
+            Field<CheckBox>(page, "chk_bing").Checked = true;
+            Click(page, "rank_start_Click");
+            Assert.True(WaitFor(() => Progress(page) > 0, 20));
+
+            Click(page, "rank_stop_Click");
+            Assert.True(WaitFor(() => Field<Button>(page, "rank_start").Enabled, 10));
+            double stopped = Progress(page);
+            WaitFor(() => false, 4);
+            Assert.Equal(stopped, Progress(page));
+            Assert.True(stopped < 1);
+            Assert.False(Field<Timer>(page, "timer2").Enabled);
+        }
+
+        [Fact]
+        public void ResultsSortByRankAsNumbers()
+        {
+            frm_rank page = Page<frm_rank>();
+            foreach (string rank in new[] { "10", "9", "21", "2" }) page.add_row("网站优化", rank, "百度", "查看");
+            DataGridView grid = Field<DataGridView>(page, "dataGridView1");
+            grid.Sort(grid.Columns[2], System.ComponentModel.ListSortDirection.Ascending);
+            Assert.Equal(new[] { "2", "9", "10", "21" }, Rows(page).Select(r => r[2]).ToArray());
+        }
+
+        [Fact]
+        public void KeywordListLoadsFromTheFileOrOnlineAndClears()
+        {
+            string[] softkeys = Encoding.UTF8.GetString(new WebClient().DownloadData("http://www.mysite.test/softkeys.txt")).Split(',');
+            string file = Application.StartupPath + "\\keywords.txt";
+            frm_rank page = Page<frm_rank>();
+
+            File.WriteAllText(file, "百度排名|example.test\r\n搜狗排名|example.test\r\n");
+            Call(page, "timer3_Tick", page, EventArgs.Empty);
+            Assert.Equal(new[] { "百度排名|example.test", "搜狗排名|example.test" }, Lines(page));
+
+            File.WriteAllText(file, " \r\n");
+            Field<RichTextBox>(page, "richTextBox1").Text = "";
+            Call(page, "timer3_Tick", page, EventArgs.Empty);
+            Assert.Equal(softkeys.Select(k => k + "|mysite.test").ToArray(), Lines(page));
+            Assert.False(Field<Timer>(page, "timer3").Enabled);
+
+            Click(page, "skinButton3_Click");
+            Assert.Empty(Lines(page));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void OnlineImportNeedsSignIn()
+        {
+            frm_rank page = Page<frm_rank>("");
+            List<string> boxes = CloseMessageBoxes();
+            Click(page, "skinButton2_Click");
+            Assert.Single(boxes);
+            Assert.Empty(Lines(page));
+        }
+    }
+}
