@@ -28,9 +28,10 @@ namespace Tests
             comClass.Domain = site;
             Form main = MainWindow();
             main.Show();
-            T page = Pages(main).OfType<T>().Single();
-            Field<System.Windows.Forms.Timer>(page, "timer3")?.Stop();
-            return page;
+            foreach (Form page in Pages(main)) Field<System.Windows.Forms.Timer>(page, "timer3")?.Stop();
+            T shown = Pages(main).OfType<T>().Single();
+            ((TabControl)main.Controls[0]).SelectedTab = (TabPage)shown.Parent;
+            return shown;
         }
 
         public static IEnumerable<Form> Pages(Form main)
@@ -73,27 +74,24 @@ namespace Tests
             return true;
         }
 
-        /// <summary>When a form whose type is named typeName opens (a modal dialog), act on it on the test's thread.</summary>
-        public static List<string> WhenShown(string typeName, Action<Form> act)
+        /// <summary>When a form whose type is named typeName next opens (a modal dialog), acts on it once, on the test's thread.</summary>
+        public static List<Form> WhenShown(string typeName, Action<Form> act)
         {
-            List<string> seen = new List<string>();
+            List<Form> seen = new List<Form>();
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
             t.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f.GetType().Name != typeName || !f.Visible) continue;
-                    t.Stop();
-                    seen.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
-                    act(f);
-                    t.Start();
-                }
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == typeName && o.Visible);
+                if (f == null) return;
+                t.Dispose();
+                seen.Add(f);
+                act(f);
             };
             t.Start();
             return seen;
         }
 
-        public static List<string> CloseMessageBoxes()
+        public static List<Form> CloseMessageBoxes()
         {
             return WhenShown("MessageBoxForm", f => f.Close());
         }

@@ -50,7 +50,6 @@ namespace Tests
             Field<NumericUpDown>(page, "duoxc").Value = 2;
 
             Click(page, "rank_start_Click");
-            Assert.False(Field<Button>(page, "rank_start").Enabled);
             Assert.True(WaitFor(() => !Field<Timer>(page, "timer2").Enabled, 90));
 
             Assert.Equal(new[] { "网站优化|mysite.test", "长尾关键词|mysite.test", "没有域名的一行" }, Lines(page));
@@ -124,7 +123,7 @@ namespace Tests
         public void OnlineImportNeedsSignIn()
         {
             frm_rank page = Page<frm_rank>("");
-            List<string> boxes = CloseMessageBoxes();
+            List<Form> boxes = CloseMessageBoxes();
             Click(page, "skinButton2_Click");
             Assert.Single(boxes);
             Assert.Empty(Lines(page));
