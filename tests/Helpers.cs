@@ -41,13 +41,12 @@ namespace Tests
 
         public static T Field<T>(object o, string name)
         {
-            FieldInfo f = o.GetType().GetField(name, Any);
-            return f == null ? default(T) : (T)f.GetValue(o);
-        }
-
-        public static void Set(object o, string name, object value)
-        {
-            o.GetType().GetField(name, Any).SetValue(o, value);
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Any);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            return default(T);
         }
 
         public static object Call(object o, string name, params object[] args)
@@ -89,6 +88,17 @@ namespace Tests
             };
             t.Start();
             return seen;
+        }
+
+        /// <summary>Answers the next file dialog with the path, as a user typing it and pressing Open or Save.</summary>
+        public static void ChooseFile(string path)
+        {
+            WhenShown("DialogForm", f =>
+            {
+                FileDialog dialog = Field<FileDialog>(f, "owner");
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Field<Button>(dialog, "openSaveButton").PerformClick();
+            });
         }
 
         public static List<Form> CloseMessageBoxes()

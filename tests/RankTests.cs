@@ -120,12 +120,59 @@ namespace Tests
         }
 
         [Fact]
+        public void LocalImportFillsTheListWithTheFilesLines()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "网站优化|mysite.test\r\n\r\n   关键词排名|mysite.test  \r\n", Encoding.Default);
+            frm_rank page = Page<frm_rank>();
+            Field<RichTextBox>(page, "richTextBox1").Text = "旧的一行|old.test";
+            ChooseFile(file);
+            Click(page, "skinButton1_Click");
+            Assert.Equal(new[] { "网站优化|mysite.test", "关键词排名|mysite.test" }, Lines(page));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ExportWritesTheGridAsTabSeparatedRows()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
+            frm_rank page = Page<frm_rank>();
+            page.add_row("网站优化", "2", "百度", "查看");
+            page.add_row("长尾关键词", "1", "必应", "查看");
+            ChooseFile(file);
+            WhenShown("MessageBoxForm", f => Field<Button[]>(f, "buttons")[0].PerformClick()); //create the file: OK
+            Click(page, "save_excel_Click");
+            Assert.Equal(new[] { "序号\t关键词\t排名\t搜索引擎\t操作", "1\t网站优化\t2\t百度\t查看", "2\t长尾关键词\t1\t必应\t查看" },
+                File.ReadAllLines(file, Encoding.Default));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ViewOpensTheEnginesResultPageInTheBrowser()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "iexplore.exe"), "#!/bin/sh\necho \"$@\" > \"$0.url\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "iexplore.exe")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + Environment.GetEnvironmentVariable("PATH"));
+            frm_rank page = Page<frm_rank>();
+            page.add_row("网站优化", "2", "必应", "查看");
+            page.add_row("网站优化", "2", "百度", "查看");
+
+            Call(page, "dataGridView1_CellContentClick", page, new DataGridViewCellEventArgs(4, 1));
+            string url = Path.Combine(dir, "iexplore.exe.url");
+            Assert.True(WaitFor(() => File.Exists(url) && File.ReadAllText(url) != "", 10));
+            Assert.Equal("http://www.baidu.com/s?wd=" + System.Web.HttpUtility.UrlEncode("网站优化", Encoding.GetEncoding("GB2312")), File.ReadAllText(url).Trim());
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void OnlineImportNeedsSignIn()
         {
             frm_rank page = Page<frm_rank>("");
             List<Form> boxes = CloseMessageBoxes();
             Click(page, "skinButton2_Click");
-            Assert.Single(boxes);
+            Assert.Equal("请先登录！", Field<string>(Assert.Single(boxes), "msgbox_text"));
             Assert.Empty(Lines(page));
         }
     }

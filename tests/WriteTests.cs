@@ -60,7 +60,7 @@ namespace Tests
 
             List<Form> boxes = CloseMessageBoxes();
             page = Lianxiang(" ", false, "chk_baidu");
-            Assert.Single(boxes);
+            Assert.Equal("关键词不能为空！", Field<string>(Assert.Single(boxes), "msgbox_text"));
             Assert.Empty(Words(page));
         }
 
@@ -117,7 +117,7 @@ namespace Tests
 
             List<Form> boxes = CloseMessageBoxes();
             Click(page, "sj_clear_Click");
-            Assert.Single(boxes);
+            Assert.Equal("清空成功！", Field<string>(Assert.Single(boxes), "msgbox_text"));
             Assert.Empty(juzi);
             Assert.Empty(did);
         }
@@ -194,6 +194,38 @@ namespace Tests
             Assert.Equal(new System.Drawing.Point(0, 20), popup.Location);
             Assert.Equal(2, Field<ListBox>(popup, "listBox1").Items.Count);
             popup.Close();
+        }
+
+        [Fact]
+        public void WritingJobsThatFetchNeedSignIn()
+        {
+            frm_write page = Page<frm_write>("");
+            foreach (string handler in new[] { "lx_start_Click", "sj_start_Click", "write_ycyz_Click" })
+            {
+                List<Form> boxes = CloseMessageBoxes();
+                Click(page, handler);
+                Assert.Equal("请先登录！", Field<string>(Assert.Single(boxes), "msgbox_text"));
+            }
+            Assert.True(Field<Button>(page, "lx_start").Enabled && Field<Button>(page, "sj_start").Enabled && Field<Button>(page, "write_ycyz").Enabled);
+        }
+
+        [Fact]
+        public void AutoArticleNeedsTwentySentences()
+        {
+            frm_write page = Page<frm_write>();
+            List<Form> boxes = CloseMessageBoxes();
+            Click(page, "create_auto_Click");
+            Assert.Equal("收集数据太少，请重新收集数据！", Field<string>(Assert.Single(boxes), "msgbox_text"));
+
+            for (int i = 1; i <= 20; i++)
+            {
+                Field<List<string>>(page, "juzilist").Add("第" + i + "句");
+                Field<List<int>>(page, "isduanlist").Add(1);
+                Field<List<int>>(page, "didlist").Add(i);
+                Field<List<int>>(page, "aidlist").Add(1);
+            }
+            //the article goes into webBrowser2, which has no engine under Mono
+            Assert.IsType<NullReferenceException>(Record.Exception(() => Click(page, "create_auto_Click")));
         }
     }
 }
