@@ -374,6 +374,7 @@ namespace CMS_Tool
             if (chk_360_m.Checked) start_threads("360移动端", createThread_360_m);
             if (chk_bing.Checked) start_threads("必应", createThread_bing);
 
+            if (prolist.Count == 0) return; //没有要查询的关键词或搜索引擎
             rank_start.Enabled = false;
             timer2.Enabled = true;
         }
