@@ -88,6 +88,17 @@ namespace Tests
         }
 
         [Fact]
+        public void NothingToCheckStartsNothing()
+        {
+            frm_rank page = Page<frm_rank>();
+            Field<RichTextBox>(page, "richTextBox1").Text = "网站优化";
+            Click(page, "rank_start_Click");
+            Assert.Empty(Field<List<List<string>>>(page, "prolist"));
+            Assert.False(Field<Timer>(page, "timer2").Enabled);
+            Assert.True(Field<Button>(page, "rank_start").Enabled);
+        }
+
+        [Fact]
         public void ResultsSortByRankAsNumbers()
         {
             frm_rank page = Page<frm_rank>();
