@@ -13,7 +13,6 @@ namespace Tests
 {
     public class RankTests
     {
-        static readonly string[] Engines = { "百度", "百度m", "谷歌", "搜狗", "搜狗m", "搜搜", "360", "360m", "有道", "必应" };
         static readonly string[] Checks = { "chk_baidu", "chk_baidu_m", "chk_google", "chk_sogou", "chk_sogou_m", "chk_soso", "chk_360", "chk_360_m", "chk_youdao", "chk_bing" };
 
         /// <summary>Where the stand-ins rank the domain for the keyword: pages that contain it, most occurrences first.</summary>
