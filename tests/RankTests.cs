@@ -65,6 +65,8 @@ namespace Tests
             Assert.True(WaitFor(() => Field<Button>(page, "rank_start").Enabled, 10));
             Call(page, "timer1_Tick", page, EventArgs.Empty);
             Assert.Contains("百度批量查询完毕", Field<RichTextBox>(page, "richTextBox2").Text);
+            Assert.Contains("_当前:https://wap.sogou.com/", Field<RichTextBox>(page, "richTextBox2").Text);
+            Assert.DoesNotContain("wap.soso.com", Field<RichTextBox>(page, "richTextBox2").Text);
         }
 
         [Fact]
@@ -177,12 +179,18 @@ namespace Tests
         }
 
         [Fact]
-        public void OnlineImportNeedsSignIn()
+        public void OnlineImportNeedsSignInAndTheSitesList()
         {
             frm_rank page = Page<frm_rank>("");
             List<Form> boxes = CloseMessageBoxes();
             Click(page, "skinButton2_Click");
             Assert.Equal("请先登录！", Field<string>(Assert.Single(boxes), "msgbox_text"));
+            Assert.Empty(Lines(page));
+
+            page = Page<frm_rank>("www.seonews.test"); //a site without softkeys.txt
+            boxes = CloseMessageBoxes();
+            Click(page, "skinButton2_Click");
+            Assert.Contains("404", Field<string>(Assert.Single(boxes), "msgbox_text"));
             Assert.Empty(Lines(page));
         }
     }

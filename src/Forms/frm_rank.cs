@@ -235,6 +235,7 @@ namespace CMS_Tool
 
         private void timer3_Tick(object sender, EventArgs e)
         {
+            timer3.Enabled = false;
             if (System.IO.File.Exists(Application.StartupPath + "\\keywords.txt"))
             {
                 StreamReader mao = new StreamReader(Application.StartupPath + "\\keywords.txt");
@@ -250,7 +251,6 @@ namespace CMS_Tool
             {
                 online_import();
             }
-            timer3.Enabled = false;
         }
 
         private void skinButton1_Click(object sender, EventArgs e)
@@ -298,6 +298,7 @@ namespace CMS_Tool
             {
                 string res = "\r\n";
                 string txt = getHtml(url, "utf-8", false, false);
+                if (txt.StartsWith("Error:")) throw new Exception(txt.Substring("Error:".Length));
                 string[] txtarr = txt.Split(',');
 
                 foreach (string str in txtarr)
@@ -736,7 +737,7 @@ namespace CMS_Tool
                         else geturl = "https://wap.sogou.com/web/searchList.jsp?pg=webSearchList&keyword=" + HttpUtility.UrlEncode(keyword, Encoding.GetEncoding("utf-8")) + "&ie=utf8&p=" + (i + 1);
 
                         string geturl_show = geturl;
-                        if (sosuo != "Sogou") geturl_show = geturl_show.Replace("wap.sogou.com", "wap.soso.com");
+                        if (sosuo != "搜狗移动端") geturl_show = geturl_show.Replace("wap.sogou.com", "wap.soso.com");
                         setrichTextBox2((i + 1) + "_当前:" + geturl_show);
                         string html = getHtml2(geturl, "utf-8", false, false, str_cookies1).ToLower();
                         if (html.Contains("<img src=\"seccode.php?") && html.Contains("action=\"thank.php\"")) { setrichTextBox2("线程" + idp + "-" + keyword + "【搜索引擎检测程序出现！】"); }
