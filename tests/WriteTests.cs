@@ -157,6 +157,11 @@ namespace Tests
             Assert.True(score(copied) < score(own));
             Assert.Equal(100, score(own));
             Assert.Contains("内容太短", page.yuanchuang("太短了"));
+            Assert.Contains("内容太短", page.yuanchuang("天气好，去公园，吃饭了。")); //no clause long enough to search
+            WebRequest.RegisterPrefix("http://www.baidu.com/s?wd=", new BaiduDown());
+            BaiduDown.On = true;
+            try { Assert.StartsWith("Error:", page.yuanchuang(own)); }
+            finally { BaiduDown.On = false; }
 
             RichTextBox text = Field<RichTextBox>(page, "richTextBox3");
             Field<CheckBox>(page, "chk_autotip").Checked = false;
@@ -167,6 +172,13 @@ namespace Tests
             string result = Field<RichTextBox>(page, "richTextBox4").Text;
             Assert.Contains("1、" + copied.Substring(0, copied.IndexOf('，')), result);
             Assert.DoesNotContain("白鹭", result);
+        }
+
+        /// <summary>Sends 百度's searches to a closed port while On.</summary>
+        class BaiduDown : IWebRequestCreate
+        {
+            public static bool On;
+            public WebRequest Create(Uri uri) { return WebRequest.CreateDefault(On ? new Uri("http://localhost:1/") : uri); }
         }
 
         [Fact]
@@ -216,6 +228,11 @@ namespace Tests
             List<Form> boxes = CloseMessageBoxes();
             Click(page, "create_auto_Click");
             Assert.Equal("收集数据太少，请重新收集数据！", Field<string>(Assert.Single(boxes), "msgbox_text"));
+            Field<TextBox>(page, "create_num").Text = "二十";
+            boxes = CloseMessageBoxes();
+            Click(page, "create_auto_Click");
+            Assert.Equal("段落数请输入数字！", Field<string>(Assert.Single(boxes), "msgbox_text"));
+            Field<TextBox>(page, "create_num").Text = "20";
 
             for (int i = 1; i <= 20; i++)
             {
