@@ -29,6 +29,7 @@ namespace CMS_Tool
                 MemoryStream ms = new MemoryStream();
                 wrsp.GetResponseStream().CopyTo(ms);
                 wrsp.Close();
+                ms.Position = 0;
                 pic_code.Image = Image.FromStream(ms);
             }
             catch (Exception ex)
