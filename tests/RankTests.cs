@@ -70,17 +70,20 @@ namespace Tests
         }
 
         [Fact]
-        public void StopEndsTheThreadsBeforeTheListIsDone()
+        public void StopEndsTheThreadsAndStartWaitsWhileTheyRun()
         {
             frm_rank page = Page<frm_rank>();
             Field<RichTextBox>(page, "richTextBox1").Text = string.Join("\r\n", Enumerable.Range(1, 8).Select(i => "网站优化|site" + i + ".test"));
-            Field<CheckBox>(page, "chk_baidu").Checked = false;
             Field<CheckBox>(page, "chk_bing").Checked = true;
             Click(page, "rank_start_Click");
-            Assert.True(WaitFor(() => Progress(page) > 0, 20));
+            List<List<string>> run = Field<List<List<string>>>(page, "prolist");
+            Assert.True(WaitFor(() => run[0][2] == "1" && Field<Button>(page, "rank_start").Enabled, 20)); //百度 is done and gives the button back
+            Click(page, "rank_start_Click"); //while 必应 still runs
+            Assert.Equal("1", run[0][2]);
+            Assert.True(WaitFor(() => Progress(page) > 0.5, 20));
 
             Click(page, "rank_stop_Click");
-            Assert.True(WaitFor(() => Field<Button>(page, "rank_start").Enabled, 10));
+            WaitFor(() => false, 4); //必应 ends the keyword it is on
             double stopped = Progress(page);
             WaitFor(() => false, 4);
             Assert.Equal(stopped, Progress(page));

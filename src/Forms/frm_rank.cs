@@ -343,6 +343,7 @@ namespace CMS_Tool
 
         private void rank_start_Click(object sender, EventArgs e)
         {
+            if (timer2.Enabled) return; //上次查询的线程还在运行
             save_keylist_1();
             klist.Clear();
             dlist.Clear();
