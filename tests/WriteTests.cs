@@ -94,6 +94,8 @@ namespace Tests
             List<string[]> pages = Corpus().Where(p => p[1].Contains("原创文章") || p.Skip(3).Any(s => s.Contains("原创文章"))).Select(p => p.Skip(3).ToArray()).ToList();
             Func<string, int> pageOf = j => pages.FindIndex(p => p.Any(s => s.Contains(j)));
             Assert.NotEmpty(juzi);
+            Assert.Equal(juzi.Distinct(), juzi); //a paragraph that starts with a cached sentence adds it no second time
+            Assert.DoesNotContain("二、原创文章的写作要点", juzi); //a heading, too short for a sentence
             for (int i = 0; i < juzi.Count; i++)
             {
                 Assert.NotEqual(-1, pageOf(juzi[i]));
