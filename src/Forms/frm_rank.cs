@@ -401,8 +401,7 @@ namespace CMS_Tool
         public void createThread_baidu(string obj)
         {
            
-            var iii = obj.ToString();
-            var checks = iii.Split('#');
+            var checks = obj.Split('#');
             string idp = checks[0];
             string[] ids = checks[1].Split('|');
             int len = ids.Count();
@@ -476,8 +475,7 @@ namespace CMS_Tool
 
         public void createThread_baidu_m(string obj)
         {
-            var iii = obj.ToString();
-            var checks = iii.Split('#');
+            var checks = obj.Split('#');
             string idp = checks[0];
             string[] ids = checks[1].Split('|');
             int len = ids.Count();
@@ -552,8 +550,7 @@ namespace CMS_Tool
 
         public void createThread_google(string obj)
         {
-            var iii = obj.ToString();
-            var checks = iii.Split('#'); string idp = checks[0];
+            var checks = obj.Split('#'); string idp = checks[0];
             string[] ids = checks[1].Split('|'); int len = ids.Count();
             string u0 = "http://www.google.com.hk/search?oe=utf8&ie=utf8&source=uds&hl=zh-CN&q=";
             for (int j = 0; j < len - 1; j++)
@@ -607,12 +604,9 @@ namespace CMS_Tool
 
                 //休息时间
                 if (res == false) { googlerank_arr[id_num] = "0"; }
-                System.Diagnostics.Stopwatch watch = new System.Diagnostics.Stopwatch();
-                watch.Start();
                 Random r2 = new Random();
                 int k2 = r2.Next(delaymin * 1000, delaymax * 1000);
                 Thread.Sleep(k2);
-                watch.Stop();
                 setrichTextBox2("谷歌线程" + idp + "-" + (j + 1) + "/" + (len - 1) + "\r\n");
                 double show_pro = (j + 1) * 1.0 / (len - 1);
                 set_prolist("谷歌", idp, show_pro.ToString());
@@ -623,8 +617,7 @@ namespace CMS_Tool
         public void createThread_sogou(string obj)
 
         {
-            var iii = obj.ToString();
-            var checks = iii.Split('#'); string idp = checks[0];
+            var checks = obj.Split('#'); string idp = checks[0];
             string[] ids = checks[1].Split('|'); int len = ids.Count(); string sosuo = checks[2];
 
             string str_cookies1 = getCookies("https://www.sogou.com/");
@@ -685,12 +678,9 @@ namespace CMS_Tool
 
                 //休息时间
                 if (res == false) { sogourank_arr[id_num] = "0"; }
-                System.Diagnostics.Stopwatch watch = new System.Diagnostics.Stopwatch();
-                watch.Start();
                 Random r2 = new Random();
                 int k2 = r2.Next(delaymin * 1000, delaymax * 1000);
                 Thread.Sleep(k2);
-                watch.Stop();
                 setrichTextBox2(sosuo + "线程" + idp + "-" + (j + 1) + "/" + (len - 1) + "\r\n");
                 double show_pro = (j + 1) * 1.0 / (len - 1);
                 set_prolist(sosuo, idp, show_pro.ToString());
@@ -702,8 +692,7 @@ namespace CMS_Tool
         public void createThread_sogou_m(string obj)
 
         {
-            var iii = obj.ToString();
-            var checks = iii.Split('#'); string idp = checks[0];
+            var checks = obj.Split('#'); string idp = checks[0];
             string[] ids = checks[1].Split('|'); int len = ids.Count(); string sosuo = checks[2];
 
             string str_cookies1 = getCookies("https://wap.sogou.com/");
@@ -766,12 +755,9 @@ namespace CMS_Tool
 
                 //休息时间
                 if (res == false) { sogourank_m_arr[id_num] = "0"; }
-                System.Diagnostics.Stopwatch watch = new System.Diagnostics.Stopwatch();
-                watch.Start();
                 Random r2 = new Random();
                 int k2 = r2.Next(delaymin * 1000, delaymax * 1000);
                 Thread.Sleep(k2);
-                watch.Stop();
                 setrichTextBox2(sosuo + "线程" + idp + "-" + (j + 1) + "/" + (len - 1) + "\r\n");
                 double show_pro = (j + 1) * 1.0 / (len - 1);
                 set_prolist(sosuo, idp, show_pro.ToString());
@@ -784,8 +770,7 @@ namespace CMS_Tool
         public void createThread_360(string obj)
         {
 
-            var iii = obj.ToString();
-            var checks = iii.Split('#'); string idp = checks[0];
+            var checks = obj.Split('#'); string idp = checks[0];
             string[] ids = checks[1].Split('|'); int len = ids.Count(); string sosuo = checks[2];
             for (int j = 0; j < len - 1; j++)
             {
@@ -845,12 +830,9 @@ namespace CMS_Tool
 
                 //休息时间
                 if (res == false) { so360rank_arr[id_num] = "0"; }
-                System.Diagnostics.Stopwatch watch = new System.Diagnostics.Stopwatch();
-                watch.Start();
                 Random r2 = new Random();
                 int k2 = r2.Next(delaymin * 1000, delaymax * 1000);
                 Thread.Sleep(k2);
-                watch.Stop();
                 setrichTextBox2(sosuo + "线程" + idp + "-" + (j + 1) + "/" + (len - 1) + "\r\n");
                 double show_pro = (j + 1) * 1.0 / (len - 1);
                 set_prolist(sosuo, idp, show_pro.ToString());
@@ -862,8 +844,7 @@ namespace CMS_Tool
         public void createThread_360_m(string obj)
         {
 
-            var iii = obj.ToString();
-            var checks = iii.Split('#');
+            var checks = obj.Split('#');
             string idp = checks[0];
             string[] ids = checks[1].Split('|');
             int len = ids.Count();
@@ -912,7 +893,7 @@ namespace CMS_Tool
 
                             if (str != "")
                             {
-                                r = new Regex("" + dlist[id_num] + "", RegexOptions.IgnoreCase);
+                                r = new Regex(dlist[id_num], RegexOptions.IgnoreCase);
                                 if (r.IsMatch(str))
                                 {
                                     charge = (i * 10 + k).ToString();
@@ -934,12 +915,9 @@ namespace CMS_Tool
 
                 //休息时间
                 if (res == false) { so360rank_m_arr[id_num] = "0"; }
-                System.Diagnostics.Stopwatch watch = new System.Diagnostics.Stopwatch();
-                watch.Start();
                 Random r2 = new Random();
                 int k2 = r2.Next(delaymin * 1000, delaymax * 1000);
                 Thread.Sleep(k2);
-                watch.Stop();
                 setrichTextBox2(sosuo + "线程" + idp + "-" + (j + 1) + "/" + (len - 1) + "\r\n");
                 double show_pro = (j + 1) * 1.0 / (len - 1);
                 set_prolist(sosuo, idp, show_pro.ToString());
@@ -951,8 +929,7 @@ namespace CMS_Tool
         public void createThread_bing(string obj)
         {
 
-            var iii = obj.ToString();
-            var checks = iii.Split('#');
+            var checks = obj.Split('#');
             string idp = checks[0];
             string[] ids = checks[1].Split('|');
             int len = ids.Count();
@@ -1007,12 +984,9 @@ namespace CMS_Tool
 
                 //休息时间
                 if (res == false) { bingrank_arr[id_num] = "0"; }
-                System.Diagnostics.Stopwatch watch = new System.Diagnostics.Stopwatch();
-                watch.Start();
                 Random r2 = new Random();
                 int k2 = r2.Next(delaymin * 1000, delaymax * 1000);
                 Thread.Sleep(k2);
-                watch.Stop();
                 setrichTextBox2("Bing线程" + idp + "-" + (j + 1) + "/" + (len - 1) + "\r\n");
                 double show_pro = (j + 1) * 1.0 / (len - 1);
                 set_prolist("必应", idp, show_pro.ToString());
