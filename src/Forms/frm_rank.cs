@@ -25,7 +25,7 @@ namespace CMS_Tool
         bool _stopth = false;
         int delaymin = 1;
         int delaymax = 3;
-        StringBuilder tmpv = new StringBuilder();
+        StringBuilder logtext = new StringBuilder();
         string[] baidurank_arr;
         string[] googlerank_arr;
         string[] sogourank_arr;
@@ -88,7 +88,7 @@ namespace CMS_Tool
             }
         }
 
-        private string getHtml2(string url, string charSet, bool _ck, bool _gzip,string cookies)
+        private string getHtml_cookies(string url, string charSet, bool _ck, bool _gzip,string cookies)
         {
             try
             {
@@ -163,7 +163,7 @@ namespace CMS_Tool
             try
             {
                 string tt = v.ToString();
-                lock (tmpv) tmpv.AppendLine(tt);
+                lock (logtext) logtext.AppendLine(tt);
             }
             catch (Exception) { }
         }
@@ -238,10 +238,10 @@ namespace CMS_Tool
             timer3.Enabled = false;
             if (System.IO.File.Exists(Application.StartupPath + "\\keywords.txt"))
             {
-                StreamReader mao = new StreamReader(Application.StartupPath + "\\keywords.txt");
-                string txt = mao.ReadToEnd();
+                StreamReader reader = new StreamReader(Application.StartupPath + "\\keywords.txt");
+                string txt = reader.ReadToEnd();
                 richTextBox1.Text = txt.Trim();
-                mao.Close();
+                reader.Close();
                 if (txt.Trim() == "")
                 {
                     online_import();
@@ -318,33 +318,33 @@ namespace CMS_Tool
             richTextBox1.Text = "";
         }
 
-        private void save_keylist_1()
+        private void save_keylist()
         {
-            List<string> ccc = new List<string>();
-            string cc = "";
+            List<string> keys = new List<string>();
+            string text = "";
             foreach (string item in this.richTextBox1.Lines)
             {
-                string t1 = item.Trim();
-                if (t1 != "" && t1 != null)
+                string line = item.Trim();
+                if (line != "" && line != null)
                 {
-                    if (ccc.Contains(t1) == false)
+                    if (keys.Contains(line) == false)
                     {
-                        ccc.Add(t1);
-                        cc = cc + t1 + "\r\n";
+                        keys.Add(line);
+                        text = text + line + "\r\n";
                     }
                 }
             }
-            cc = cc.Trim();
-            richTextBox1.Text = cc;
-            StreamWriter mao = new StreamWriter(Application.StartupPath + "\\keywords.txt");
-            mao.Write(cc);
-            mao.Close();
+            text = text.Trim();
+            richTextBox1.Text = text;
+            StreamWriter writer = new StreamWriter(Application.StartupPath + "\\keywords.txt");
+            writer.Write(text);
+            writer.Close();
         }
 
         private void rank_start_Click(object sender, EventArgs e)
         {
             if (timer2.Enabled) return; //上次查询的线程还在运行
-            save_keylist_1();
+            save_keylist();
             klist.Clear();
             dlist.Clear();
             foreach (string item in this.richTextBox1.Lines)
@@ -437,19 +437,19 @@ namespace CMS_Tool
                         setrichTextBox2((i + 1) + "_当前:" + geturl);
                         string html = getHtml(geturl, "utf-8", false, false);
 
-                        string pat2 = "( id=)((?!(</span>| id=|head_)).)*?(" + dlist[id_num] + ")(.*?)?(</span>)";
-                        Regex r = new Regex(pat2, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                        string pattern = "( id=)((?!(</span>| id=|head_)).)*?(" + dlist[id_num] + ")(.*?)?(</span>)";
+                        Regex r = new Regex(pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
                         str = Regex.Replace(str, @"\s", "");
                         str = Regex.Replace(str, @"&nbsp;", "");
-                        string charge = "";
+                        string rank = "";
                         if (str != "")
                         {
                             r = new Regex("(id=\")(.*?)?(\")", RegexOptions.IgnoreCase);
                             m = r.Match(str);
-                            charge = m.Groups[2].ToString().Trim();
-                            baidurank_arr[id_num] = charge;
+                            rank = m.Groups[2].ToString().Trim();
+                            baidurank_arr[id_num] = rank;
                             res = true;
                             break;
                         }
@@ -510,20 +510,20 @@ namespace CMS_Tool
                         geturl = "http://m.baidu.com/s?word=" + HttpUtility.UrlEncode(keyword, Encoding.GetEncoding("utf-8")) + "&pn=" + (i * 10) + "&ie=utf-8&inputT=" + inputt;
                         setrichTextBox2((i + 1) + "_当前:" + geturl);
                         string html = getHtml(geturl, "utf-8", false, false);
-                        string pat2 = "(<div class=\"result)((?!>).)*?(" + dlist[id_num] + ")(.*?)?(>)";
-                        Regex r = new Regex(pat2, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                        string pattern = "(<div class=\"result)((?!>).)*?(" + dlist[id_num] + ")(.*?)?(>)";
+                        Regex r = new Regex(pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
                         str = Regex.Replace(str, @"\s", "");
                         str = Regex.Replace(str, @"&nbsp;", "");
-                        string charge = "";
+                        string rank = "";
                         if (str != "")
                         {
                             r = new Regex("(order=\")(.*?)?(\")", RegexOptions.IgnoreCase);
                             m = r.Match(str);
-                            charge = m.Groups[2].ToString().Trim();
-                            charge = (Convert.ToInt32(charge) + i * 10).ToString();
-                            baidurank_m_arr[id_num] = charge;
+                            rank = m.Groups[2].ToString().Trim();
+                            rank = (Convert.ToInt32(rank) + i * 10).ToString();
+                            baidurank_m_arr[id_num] = rank;
                             res = true;
                             break;
                         }
@@ -583,17 +583,17 @@ namespace CMS_Tool
                         if (i == 0) geturl = u0 + HttpUtility.UrlEncode(keyword, Encoding.GetEncoding("utf-8")) + "&start=0&num=100";
                         setrichTextBox2((i + 1) + "_当前:" + geturl);
                         string html = getHtml(geturl, "utf-8", true, false).ToLower();
-                        string mm = @"(<h3 class=""r"">)((?!</a>).)*(" + dlist[id_num] + @")(.*?)?(</a>)";
-                        Regex r = new Regex(mm, RegexOptions.IgnoreCase);
+                        string pattern = @"(<h3 class=""r"">)((?!</a>).)*(" + dlist[id_num] + @")(.*?)?(</a>)";
+                        Regex r = new Regex(pattern, RegexOptions.IgnoreCase);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
-                        string charge = "";
+                        string rank = "";
                         if (str != "")
                         {
                             r = new Regex(@"('','','',')(.*?)?(',')", RegexOptions.IgnoreCase);
                             m = r.Match(str);
-                            charge = m.Groups[2].ToString().Trim();
-                            googlerank_arr[id_num] = charge;
+                            rank = m.Groups[2].ToString().Trim();
+                            googlerank_arr[id_num] = rank;
                             res = true;
                             break;
                         }
@@ -620,7 +620,7 @@ namespace CMS_Tool
             var checks = obj.Split('#'); string idp = checks[0];
             string[] ids = checks[1].Split('|'); int len = ids.Count(); string sosuo = checks[2];
 
-            string str_cookies1 = getCookies("https://www.sogou.com/");
+            string cookies = getCookies("https://www.sogou.com/");
 
             for (int j = 0; j < len - 1; j++)
             {
@@ -653,21 +653,21 @@ namespace CMS_Tool
                         if (sosuo != "Sogou") geturl_show = geturl_show.Replace("www.sogou.com", "www.soso.com");
 
                         setrichTextBox2((i + 1) + "_当前:" + geturl_show);
-                        string html = getHtml2(geturl, "utf-8", false, false, str_cookies1).ToLower();
+                        string html = getHtml_cookies(geturl, "utf-8", false, false, cookies).ToLower();
                         if (html.Contains("<img src=\"seccode.php?") && html.Contains("action=\"thank.php\"")) { setrichTextBox2("线程" + idp + "-" + keyword + "【搜索引擎检测程序出现！】"); }
-                        string pat2 = "(<cite id=\"cacheresult_info_)((?!</cite>).)*(" + dlist[id_num] + ")(.*?)?(</cite>)";
-                        Regex r = new Regex(pat2, RegexOptions.IgnoreCase);
+                        string pattern = "(<cite id=\"cacheresult_info_)((?!</cite>).)*(" + dlist[id_num] + ")(.*?)?(</cite>)";
+                        Regex r = new Regex(pattern, RegexOptions.IgnoreCase);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
                         str = Regex.Replace(str, @"\s", "");
-                        string charge = "";
+                        string rank = "";
                         if (str != "")
                         {
                             r = new Regex("info_([\\d]{1,3})", RegexOptions.IgnoreCase);
                             m = r.Match(str);
-                            charge = m.Groups[1].ToString().Trim();
-                            charge = (Convert.ToInt32(charge) + 1).ToString();
-                            sogourank_arr[id_num] = charge;
+                            rank = m.Groups[1].ToString().Trim();
+                            rank = (Convert.ToInt32(rank) + 1).ToString();
+                            sogourank_arr[id_num] = rank;
                             res = true;
                             break;
                         }
@@ -695,7 +695,7 @@ namespace CMS_Tool
             var checks = obj.Split('#'); string idp = checks[0];
             string[] ids = checks[1].Split('|'); int len = ids.Count(); string sosuo = checks[2];
 
-            string str_cookies1 = getCookies("https://wap.sogou.com/");
+            string cookies = getCookies("https://wap.sogou.com/");
 
             for (int j = 0; j < len - 1; j++)
             {
@@ -729,21 +729,21 @@ namespace CMS_Tool
                         string geturl_show = geturl;
                         if (sosuo != "搜狗移动端") geturl_show = geturl_show.Replace("wap.sogou.com", "wap.soso.com");
                         setrichTextBox2((i + 1) + "_当前:" + geturl_show);
-                        string html = getHtml2(geturl, "utf-8", false, false, str_cookies1).ToLower();
+                        string html = getHtml_cookies(geturl, "utf-8", false, false, cookies).ToLower();
                         if (html.Contains("<img src=\"seccode.php?") && html.Contains("action=\"thank.php\"")) { setrichTextBox2("线程" + idp + "-" + keyword + "【搜索引擎检测程序出现！】"); }
-                        string pat2 = "(<div class=\"resitem\">)((?!</div>).)*(" + dlist[id_num] + ")(.*?)?(</div>)";
-                        Regex r = new Regex(pat2, RegexOptions.IgnoreCase);
+                        string pattern = "(<div class=\"resitem\">)((?!</div>).)*(" + dlist[id_num] + ")(.*?)?(</div>)";
+                        Regex r = new Regex(pattern, RegexOptions.IgnoreCase);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
                         str = Regex.Replace(str, @"\s", "");
-                        string charge = "";
+                        string rank = "";
                         if (str != "")
                         {
                             r = new Regex("resitem\">([\\d]{1,3}).<a", RegexOptions.IgnoreCase);
                             m = r.Match(str);
-                            charge = m.Groups[1].ToString().Trim();
-                            charge = (Convert.ToInt32(charge) + i * 10).ToString();
-                            sogourank_m_arr[id_num] = charge;
+                            rank = m.Groups[1].ToString().Trim();
+                            rank = (Convert.ToInt32(rank) + i * 10).ToString();
+                            sogourank_m_arr[id_num] = rank;
                             res = true;
                             break;
                         }
@@ -806,19 +806,19 @@ namespace CMS_Tool
                         string html = getHtml(geturl, "UTF-8", false, false).ToLower();
                         html = Regex.Replace(html, @"<b>", "");
                         html = Regex.Replace(html, @"</b>", "");
-                        string pat2 = "(class=\"res-list\">)((?!</li>)[\\s\\S])*(" + dlist[id_num] + ")([\\s\\S]+?)?(</li>)";
-                        Regex r = new Regex(pat2, RegexOptions.IgnoreCase);
+                        string pattern = "(class=\"res-list\">)((?!</li>)[\\s\\S])*(" + dlist[id_num] + ")([\\s\\S]+?)?(</li>)";
+                        Regex r = new Regex(pattern, RegexOptions.IgnoreCase);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
                         str = Regex.Replace(str, @"\s", "");
-                        string charge = "";
+                        string rank = "";
                         if (str != "")
                         {
                             r = new Regex("\"pos\":([\\d]{1,3}),", RegexOptions.IgnoreCase);
                             m = r.Match(str);
-                            charge = m.Groups[1].ToString().Trim();
-                            charge = (i * 10 + Convert.ToInt32(charge)).ToString();
-                            so360rank_arr[id_num] = charge;
+                            rank = m.Groups[1].ToString().Trim();
+                            rank = (i * 10 + Convert.ToInt32(rank)).ToString();
+                            so360rank_arr[id_num] = rank;
                             res = true;
                             break;
                         }
@@ -881,10 +881,10 @@ namespace CMS_Tool
                         if (sosuo != "360移动端") geturl_show = geturl_show.Replace("m.so.com", "m.youdao.com");
                         setrichTextBox2((i + 1) + "_当前:" + geturl_show);
                         string html = getHtml(geturl, "UTF-8", false, false).ToLower();
-                        string pat2 = "class=\"res-list((?!</a>)[\\s\\S])*</a>";
-                        Regex r = new Regex(pat2, RegexOptions.IgnoreCase);
+                        string pattern = "class=\"res-list((?!</a>)[\\s\\S])*</a>";
+                        Regex r = new Regex(pattern, RegexOptions.IgnoreCase);
                         MatchCollection mc = r.Matches(html);
-                        string charge = "";
+                        string rank = "";
                         int k = 1;
                         foreach (Match m in mc)
                         {
@@ -896,8 +896,8 @@ namespace CMS_Tool
                                 r = new Regex(dlist[id_num], RegexOptions.IgnoreCase);
                                 if (r.IsMatch(str))
                                 {
-                                    charge = (i * 10 + k).ToString();
-                                    so360rank_m_arr[id_num] = charge;
+                                    rank = (i * 10 + k).ToString();
+                                    so360rank_m_arr[id_num] = rank;
                                     res = true;
                                     break;
                                 }
@@ -961,19 +961,19 @@ namespace CMS_Tool
                         geturl = "http://cn.bing.com/search?q=" + HttpUtility.UrlEncode(keyword, Encoding.GetEncoding("UTF-8")).ToUpper() + "&first=1&FORM=PORE";
                         setrichTextBox2((i + 1) + "_当前:" + geturl);
                         string html = getHtml(geturl, "UTF-8", false, false).ToLower();
-                        string pat2 = "(<li class=\"b_algo\">)((?!<cite)[\\s\\S])*(" + dlist[id_num] + ")([\\s\\S]+?)?(\"><cite)";
-                        Regex r = new Regex(pat2, RegexOptions.IgnoreCase);
+                        string pattern = "(<li class=\"b_algo\">)((?!<cite)[\\s\\S])*(" + dlist[id_num] + ")([\\s\\S]+?)?(\"><cite)";
+                        Regex r = new Regex(pattern, RegexOptions.IgnoreCase);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
                         str = Regex.Replace(str, @"\s", "");
-                        string charge = "";
+                        string rank = "";
                         if (str != "")
                         {
                             r = new Regex("u=\"([\\d]{1,3})\\|", RegexOptions.IgnoreCase);
                             m = r.Match(str);
-                            charge = m.Groups[1].ToString().Trim();
-                            charge = (Convert.ToInt32(charge) + 1).ToString();
-                            bingrank_arr[id_num] = charge;
+                            rank = m.Groups[1].ToString().Trim();
+                            rank = (Convert.ToInt32(rank) + 1).ToString();
+                            bingrank_arr[id_num] = rank;
                             res = true;
                             break;
                         }
@@ -997,14 +997,14 @@ namespace CMS_Tool
 
         private void show_result()
         {
-            var dd1 = 0.0;
-            int num1 = 0;
+            var sum = 0.0;
+            int count = 0;
             for (int i = 0; i < prolist.Count; i++)
             {
-                dd1 += Convert.ToDouble(prolist[i][2]);
-                num1 += 1;
+                sum += Convert.ToDouble(prolist[i][2]);
+                count += 1;
             }
-            int show_pro = Convert.ToInt32(dd1 * 100.0 / num1);
+            int show_pro = Convert.ToInt32(sum * 100.0 / count);
             this.progressBar1.Value = (show_pro) * 10;
             dataGridView1.Rows.Clear();
 
@@ -1124,10 +1124,10 @@ namespace CMS_Tool
         {
             try
             {
-                lock (tmpv)
+                lock (logtext)
                 {
-                    richTextBox2.AppendText(tmpv.ToString());
-                    tmpv.Length = 0;
+                    richTextBox2.AppendText(logtext.ToString());
+                    logtext.Length = 0;
                 }
             }
             catch (Exception)
@@ -1139,14 +1139,14 @@ namespace CMS_Tool
         private void timer2_Tick(object sender, EventArgs e)
         {
             show_result();
-            var dd1 = 0.0;
-            int num1 = 0;
+            var sum = 0.0;
+            int count = 0;
             for (int i = 0; i < prolist.Count; i++)
             {
-                dd1 += Convert.ToDouble(prolist[i][2]);
-                num1 += 1;
+                sum += Convert.ToDouble(prolist[i][2]);
+                count += 1;
             }
-            int show_pro = Convert.ToInt32(dd1 * 100.0 / num1);
+            int show_pro = Convert.ToInt32(sum * 100.0 / count);
             if (show_pro == 100)
             {
                 this.timer2.Enabled = false;
