@@ -211,7 +211,7 @@ namespace Tests
         }
 
         [Fact]
-        public void WritingJobsThatFetchNeedSignIn()
+        public void WritingToolsThatFetchNeedSignIn()
         {
             frm_write page = Page<frm_write>("");
             foreach (string handler in new[] { "lx_start_Click", "sj_start_Click", "write_ycyz_Click" })
