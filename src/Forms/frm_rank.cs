@@ -437,7 +437,7 @@ namespace CMS_Tool
                         setrichTextBox2((i + 1) + "_当前:" + geturl);
                         string html = getHtml(geturl, "utf-8", false, false);
 
-                        string pattern = "( id=)((?!(</span>| id=|head_)).)*?(" + dlist[id_num] + ")(.*?)?(</span>)";
+                        string pattern = "( id=)((?!(</span>| id=|head_)).)*?(" + Regex.Escape(dlist[id_num]) + ")(.*?)?(</span>)";
                         Regex r = new Regex(pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
@@ -510,7 +510,7 @@ namespace CMS_Tool
                         geturl = "http://m.baidu.com/s?word=" + HttpUtility.UrlEncode(keyword, Encoding.GetEncoding("utf-8")) + "&pn=" + (i * 10) + "&ie=utf-8&inputT=" + inputt;
                         setrichTextBox2((i + 1) + "_当前:" + geturl);
                         string html = getHtml(geturl, "utf-8", false, false);
-                        string pattern = "(<div class=\"result)((?!>).)*?(" + dlist[id_num] + ")(.*?)?(>)";
+                        string pattern = "(<div class=\"result)((?!>).)*?(" + Regex.Escape(dlist[id_num]) + ")(.*?)?(>)";
                         Regex r = new Regex(pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
@@ -583,7 +583,7 @@ namespace CMS_Tool
                         if (i == 0) geturl = u0 + HttpUtility.UrlEncode(keyword, Encoding.GetEncoding("utf-8")) + "&start=0&num=100";
                         setrichTextBox2((i + 1) + "_当前:" + geturl);
                         string html = getHtml(geturl, "utf-8", true, false).ToLower();
-                        string pattern = @"(<h3 class=""r"">)((?!</a>).)*(" + dlist[id_num] + @")(.*?)?(</a>)";
+                        string pattern = @"(<h3 class=""r"">)((?!</a>).)*(" + Regex.Escape(dlist[id_num]) + @")(.*?)?(</a>)";
                         Regex r = new Regex(pattern, RegexOptions.IgnoreCase);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
@@ -655,7 +655,7 @@ namespace CMS_Tool
                         setrichTextBox2((i + 1) + "_当前:" + geturl_show);
                         string html = getHtml_cookies(geturl, "utf-8", false, false, cookies).ToLower();
                         if (html.Contains("<img src=\"seccode.php?") && html.Contains("action=\"thank.php\"")) { setrichTextBox2("线程" + idp + "-" + keyword + "【搜索引擎检测程序出现！】"); }
-                        string pattern = "(<cite id=\"cacheresult_info_)((?!</cite>).)*(" + dlist[id_num] + ")(.*?)?(</cite>)";
+                        string pattern = "(<cite id=\"cacheresult_info_)((?!</cite>).)*(" + Regex.Escape(dlist[id_num]) + ")(.*?)?(</cite>)";
                         Regex r = new Regex(pattern, RegexOptions.IgnoreCase);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
@@ -731,7 +731,7 @@ namespace CMS_Tool
                         setrichTextBox2((i + 1) + "_当前:" + geturl_show);
                         string html = getHtml_cookies(geturl, "utf-8", false, false, cookies).ToLower();
                         if (html.Contains("<img src=\"seccode.php?") && html.Contains("action=\"thank.php\"")) { setrichTextBox2("线程" + idp + "-" + keyword + "【搜索引擎检测程序出现！】"); }
-                        string pattern = "(<div class=\"resitem\">)((?!</div>).)*(" + dlist[id_num] + ")(.*?)?(</div>)";
+                        string pattern = "(<div class=\"resitem\">)((?!</div>).)*(" + Regex.Escape(dlist[id_num]) + ")(.*?)?(</div>)";
                         Regex r = new Regex(pattern, RegexOptions.IgnoreCase);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
@@ -806,7 +806,7 @@ namespace CMS_Tool
                         string html = getHtml(geturl, "UTF-8", false, false).ToLower();
                         html = Regex.Replace(html, @"<b>", "");
                         html = Regex.Replace(html, @"</b>", "");
-                        string pattern = "(class=\"res-list\">)((?!</li>)[\\s\\S])*(" + dlist[id_num] + ")([\\s\\S]+?)?(</li>)";
+                        string pattern = "(class=\"res-list\">)((?!</li>)[\\s\\S])*(" + Regex.Escape(dlist[id_num]) + ")([\\s\\S]+?)?(</li>)";
                         Regex r = new Regex(pattern, RegexOptions.IgnoreCase);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
@@ -893,7 +893,7 @@ namespace CMS_Tool
 
                             if (str != "")
                             {
-                                r = new Regex(dlist[id_num], RegexOptions.IgnoreCase);
+                                r = new Regex(Regex.Escape(dlist[id_num]), RegexOptions.IgnoreCase);
                                 if (r.IsMatch(str))
                                 {
                                     rank = (i * 10 + k).ToString();
@@ -961,7 +961,7 @@ namespace CMS_Tool
                         geturl = "http://cn.bing.com/search?q=" + HttpUtility.UrlEncode(keyword, Encoding.GetEncoding("UTF-8")).ToUpper() + "&first=1&FORM=PORE";
                         setrichTextBox2((i + 1) + "_当前:" + geturl);
                         string html = getHtml(geturl, "UTF-8", false, false).ToLower();
-                        string pattern = "(<li class=\"b_algo\">)((?!<cite)[\\s\\S])*(" + dlist[id_num] + ")([\\s\\S]+?)?(\"><cite)";
+                        string pattern = "(<li class=\"b_algo\">)((?!<cite)[\\s\\S])*(" + Regex.Escape(dlist[id_num]) + ")([\\s\\S]+?)?(\"><cite)";
                         Regex r = new Regex(pattern, RegexOptions.IgnoreCase);
                         Match m = r.Match(html);
                         string str = m.Groups[0].ToString().Trim();
