@@ -52,6 +52,7 @@ namespace CMS_Tool
 
         private string getHtml(string url, string charSet, bool _ck, bool _gzip)
         {
+            HttpWebResponse HttpWResp = null;
             try
             {
                 System.Net.HttpWebRequest myReq = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
@@ -64,7 +65,7 @@ namespace CMS_Tool
                 myReq.UserAgent = "Mozilla/5.0 (Windows NT 6.1; Win64; x64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/49.0.2623.110 Safari/537.36";
                 if (_ck) myReq.Headers.Add("Cookie", "PREF=ID=5927b7eb73235d69:U=03fa9a3bc2ac3a36:FF=1:LD=zh-CN:NW=1:S=51bSbtuCgB-HmdQL; NID=49=GhtmWYVJPrZzT007RVs6jYKmSjXJfqfQurc5NkEgKGh4l0j8o1MfSyW1iPu2k0v6hMqe7-y4YssanTTZ4w69THlRArq2rSN62BR_flUU54LgZoou-RdCfQZMyuA8qxGL");
                 if (url.Contains("cn.bing.com")) myReq.Headers.Add("Cookie", "SRCHHPGUSR=NEWWND=1&NRSLT=50&SRCHLANG=");
-                HttpWebResponse HttpWResp = (HttpWebResponse)myReq.GetResponse();
+                HttpWResp = (HttpWebResponse)myReq.GetResponse();
                 System.IO.Stream myStream = HttpWResp.GetResponseStream();
                 myStream.ReadTimeout = 15000;//读取超时时间
 
@@ -84,12 +85,14 @@ namespace CMS_Tool
             }
             catch (System.Exception ex)
             {
+                if (HttpWResp != null) HttpWResp.Close();
                 return "Error:" + ex.Message;
             }
         }
 
         private string getHtml_cookies(string url, string charSet, bool _ck, bool _gzip,string cookies)
         {
+            HttpWebResponse HttpWResp = null;
             try
             {
                 System.Net.HttpWebRequest myReq = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
@@ -101,7 +104,7 @@ namespace CMS_Tool
                 myReq.Headers.Add("Accept-Language", "zh-CN,zh;");
                 myReq.UserAgent = "Mozilla/5.0 (Windows NT 6.1; Win64; x64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/49.0.2623.110 Safari/537.36";
                 if (cookies != "") myReq.Headers.Add("Cookie", cookies);
-                HttpWebResponse HttpWResp = (HttpWebResponse)myReq.GetResponse();
+                HttpWResp = (HttpWebResponse)myReq.GetResponse();
                 System.IO.Stream myStream = HttpWResp.GetResponseStream();
                 myStream.ReadTimeout = 15000;//读取超时时间
 
@@ -120,6 +123,7 @@ namespace CMS_Tool
             }
             catch (System.Exception ex)
             {
+                if (HttpWResp != null) HttpWResp.Close();
                 return "Error:" + ex.Message;
 
             }
@@ -154,7 +158,8 @@ namespace CMS_Tool
             }
             catch (System.Exception ex)
             {
-                return "Error:" + ex.Message;
+                setrichTextBox2("Error:" + ex.Message);
+                return "";
             }
         }
 
