@@ -83,12 +83,19 @@ namespace Tests
             Assert.True(WaitFor(() => Progress(page) > 0.5, 20));
 
             Click(page, "rank_stop_Click");
+            Field<RichTextBox>(page, "richTextBox1").Text = "网站优化|site1.test";
+            Click(page, "rank_start_Click"); //必应's thread has not seen the stop yet: a new run would give it a shorter list
+            Assert.Equal("1", run[0][2]);
             WaitFor(() => false, 4); //必应 ends the keyword it is on
             double stopped = Progress(page);
             WaitFor(() => false, 4);
             Assert.Equal(stopped, Progress(page));
             Assert.True(stopped < 1);
             Assert.False(Field<Timer>(page, "timer2").Enabled);
+
+            Click(page, "rank_start_Click"); //the threads have ended
+            Assert.True(Field<Timer>(page, "timer2").Enabled);
+            Click(page, "rank_stop_Click");
         }
 
         [Fact]

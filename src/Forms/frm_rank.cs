@@ -22,6 +22,7 @@ namespace CMS_Tool
         List<string> dlist = new List<string>();
         List<string> klist = new List<string>();
         List<List<string>> prolist = new List<List<string>>();
+        List<Thread> thlist = new List<Thread>();
         bool _stopth = false;
         int delaymin = 1;
         int delaymax = 3;
@@ -348,7 +349,7 @@ namespace CMS_Tool
 
         private void rank_start_Click(object sender, EventArgs e)
         {
-            if (timer2.Enabled) return; //上次查询的线程还在运行
+            if (thlist.Exists(t => t.IsAlive)) return; //上次查询的线程还在运行
             save_keylist();
             klist.Clear();
             dlist.Clear();
@@ -368,6 +369,7 @@ namespace CMS_Tool
             so360rank_m_arr = new string[klist.Count];
             bingrank_arr = new string[klist.Count];
             prolist.Clear();
+            thlist.Clear();
             _stopth = false;
 
             if (chk_baidu.Checked) start_threads("百度", createThread_baidu);
@@ -401,6 +403,7 @@ namespace CMS_Tool
                 Thread thd = new Thread(threadStart);
                 thd.IsBackground = true;
                 thd.Start();
+                thlist.Add(thd);
             }
         }
         public void createThread_baidu(string obj)
