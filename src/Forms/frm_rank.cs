@@ -1182,6 +1182,9 @@ namespace CMS_Tool
             if (e.ColumnIndex == 4 && e.RowIndex != -1)
             {
                 if (sosuo == "百度") System.Diagnostics.Process.Start("iexplore.exe", "http://www.baidu.com/s?wd=" + HttpUtility.UrlEncode(key, Encoding.GetEncoding("GB2312")));
+                if (sosuo == "百度移动端") System.Diagnostics.Process.Start("iexplore.exe", "http://m.baidu.com/s?word=" + HttpUtility.UrlEncode(key, Encoding.GetEncoding("utf-8")) + "&ie=utf-8");
+                if (sosuo == "搜狗移动端") System.Diagnostics.Process.Start("iexplore.exe", "https://wap.sogou.com/web/searchList.jsp?pg=webSearchList&keyword=" + HttpUtility.UrlEncode(key, Encoding.GetEncoding("utf-8")) + "&ie=utf8");
+                if (sosuo == "360移动端") System.Diagnostics.Process.Start("iexplore.exe", "http://m.so.com/s?ie=utf-8&q=" + HttpUtility.UrlEncode(key, Encoding.GetEncoding("utf-8")));
                 if (sosuo == "谷歌") System.Diagnostics.Process.Start("iexplore.exe", "http://www.google.com.hk/search?oe=utf8&ie=utf8&source=uds&start=0&hl=zh-CN&q=" + HttpUtility.UrlEncode(key, Encoding.GetEncoding("UTF-8")));
                 if (sosuo == "360") System.Diagnostics.Process.Start("iexplore.exe", "http://www.haosou.com/s?ie=utf-8&q=" + HttpUtility.UrlEncode(key, Encoding.GetEncoding("utf-8")));
                 if (sosuo == "有道") System.Diagnostics.Process.Start("iexplore.exe", "http://www.youdao.com/search?ue=utf8&q=" + HttpUtility.UrlEncode(key, Encoding.GetEncoding("utf-8")));
