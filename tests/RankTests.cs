@@ -115,8 +115,15 @@ namespace Tests
             frm_rank page = Page<frm_rank>();
             foreach (string rank in new[] { "10", "9", "21", "2" }) page.add_row("网站优化", rank, "百度", "查看");
             DataGridView grid = Field<DataGridView>(page, "dataGridView1");
-            grid.Sort(grid.Columns[2], System.ComponentModel.ListSortDirection.Ascending);
-            Assert.Equal(new[] { "2", "9", "10", "21" }, Rows(page).Select(r => r[2]).ToArray());
+            List<DataGridViewRow> rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+            rows.Sort((a, b) => //as the grid raises SortCompare on .NET (Mono's grid sorts by itself)
+            {
+                DataGridViewSortCompareEventArgs e = new DataGridViewSortCompareEventArgs(grid.Columns[2], a.Cells[2].Value, b.Cells[2].Value, a.Index, b.Index);
+                Call(grid, "OnSortCompare", e);
+                Assert.True(e.Handled);
+                return e.SortResult;
+            });
+            Assert.Equal(new[] { "2", "9", "10", "21" }, rows.Select(r => (string)r.Cells[2].Value).ToArray());
         }
 
         [Fact]
