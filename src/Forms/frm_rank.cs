@@ -1163,6 +1163,7 @@ namespace CMS_Tool
 
         private void dataGridView1_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
+            if (e.Column.Index != 0 && e.Column.Index != 2) return; //关键词、搜索引擎按文字排序
             int v1;
             int.TryParse(e.CellValue1.ToString().Trim(), out v1);
             int v2;
